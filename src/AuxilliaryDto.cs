@@ -231,3 +231,58 @@ public class GetAssessmentBasedOnProfileForSupplierByTaxpayerId
 
     [JsonProperty("TaxAmount")] public decimal TaxAmount { get; set; }
 }
+
+public class GetTaxPayerBasedOnProfileForSupplierByTaxPayerId
+{
+    [JsonProperty("TaxPayerID")] public int TaxPayerId { get; set; }
+
+    [JsonProperty("TaxPayerTypeID")] public int TaxPayerTypeId { get; set; }
+
+    [JsonProperty("TaxPayerTypeName")] public string? TaxPayerTypeName { get; set; }
+
+    [JsonProperty("TaxPayerRIN")] public string? TaxPayerRin { get; set; }
+}
+
+public class GetTaxPayerAssetListByTaxPayerId
+{
+    [JsonProperty("TaxPayerID")] public int TaxPayerId { get; set; }
+
+    [JsonProperty("TaxPayerTypeID")] public int TaxPayerTypeId { get; set; }
+
+    [JsonProperty("TaxPayerTypeName")] public string? TaxPayerTypeName { get; set; }
+
+    [JsonProperty("TaxPayerRIN")] public string? TaxPayerRin { get; set; }
+
+    [JsonProperty("AssetID")] public int AssetId { get; set; }
+
+    [JsonProperty("AssetTypeID")] public int AssetTypeId { get; set; }
+
+    [JsonProperty("AssetTypeName")] public string? AssetTypeName { get; set; }
+
+    [JsonProperty("AssetRIN")] public string? AssetRin { get; set; }
+}
+
+public class GetTaxPayerAssetProfileByTaxpayerId
+{
+    [JsonProperty("TaxPayerID")] public int TaxPayerId { get; set; }
+
+    [JsonProperty("TaxPayerTypeID")] public int TaxPayerTypeId { get; set; }
+
+    [JsonProperty("TaxPayerTypeName")] public string? TaxPayerTypeName { get; set; }
+
+    [JsonProperty("TaxPayerRIN")] public string? TaxPayerRin { get; set; }
+
+    [JsonProperty("AssetID")] public int AssetId { get; set; }
+
+    [JsonProperty("AssetTypeID")] public int AssetTypeId { get; set; }
+
+    [JsonProperty("AssetTypeName")] public string? AssetTypeName { get; set; }
+
+    [JsonProperty("AssetRIN")] public string? AssetRin { get; set; }
+
+    [JsonProperty("ProfileID")] public int ProfileId { get; set; }
+
+    [JsonProperty("ProfileReferenceNo")] public string ProfileReferenceNo { get; set; }
+
+    [JsonProperty("ProfileDescription")] public string? ProfileDescription { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace RspApi.Model.Vm;
+
+public class TccVm
+{
+}

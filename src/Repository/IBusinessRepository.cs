@@ -1,0 +1,8 @@
+using RspApi.Model;
+
+namespace RspApi.Repository;
+
+public interface IBusinessRepository
+{
+    ReturnObject AddAsycn(BusinessViewModel pObjIndividualModel, int userId);
+}
