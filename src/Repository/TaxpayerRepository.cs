@@ -23,10 +23,10 @@ public class TaxpayerRepository : ITaxpayerRepository
     public ReturnObject GetTCCRequest(DateTime startdate, DateTime endDate)
     {
         var lst = new List<TccVm>();
-        // Both bounds are inclusive, and the end is moved one day later so rows created during the
+        // The start is inclusive, and the end is moved one day later so rows created during the
         // end date count. An end date at midnight admits rows up to midnight of the following day,
-        // that instant included.
-        var tcc = _db.ValidateTccs.Where(o => o.DateCreated >= startdate && o.DateCreated <= endDate.AddDays(1))
+        // that instant excluded.
+        var tcc = _db.ValidateTccs.Where(o => o.DateCreated >= startdate && o.DateCreated < endDate.AddDays(1))
             .ToList();
         return new ReturnObject { message = "record gotten successfully", status = true, data = tcc };
     }

@@ -62,12 +62,14 @@ public class ApiTests : IDisposable
     }
 
     [Fact]
-    public async Task GetTccRequestTakesRowsFromTheStartToOneDayPastTheEnd()
+    public async Task GetTccRequestTakesRowsFromTheStartToBeforeTheDayAfterTheEnd()
     {
         Sql("INSERT INTO ValidateTccs (DateCreated) VALUES ('2025-12-31 23:59:59'), ('2026-01-01 00:00:00'), " +
             "('2026-02-01 00:00:00'), ('2026-02-01 00:00:01')");
         var answer = await Get("GetTCCRequest?startdate=2026-01-01&endDate=2026-01-31");
-        Assert.Equal([2, 3], answer["data"]!.Select(row => (int)row["id"]!));
+        Assert.Equal([2], answer["data"]!.Select(row => (int)row["id"]!));
+        answer = await Get("GetTCCRequest?startdate=2026-02-01&endDate=2026-02-28");
+        Assert.Equal([3, 4], answer["data"]!.Select(row => (int)row["id"]!));
     }
 
     [Theory]
