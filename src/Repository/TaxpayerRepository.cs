@@ -1,7 +1,6 @@
 using AutoMapper;
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
-using RspApi.Model.Vm;
 
 namespace RspApi.Repository;
 
@@ -22,7 +21,6 @@ public class TaxpayerRepository : ITaxpayerRepository
 
     public ReturnObject GetTCCRequest(DateTime startdate, DateTime endDate)
     {
-        var lst = new List<TccVm>();
         // The start is inclusive, and the end is moved one day later so rows created during the
         // end date count. An end date at midnight admits rows up to midnight of the following day,
         // that instant excluded.

@@ -1,5 +1,0 @@
-namespace RspApi.Model.Vm;
-
-public class TccVm
-{
-}
