@@ -23,7 +23,6 @@ public class BusinessRepository : IBusinessRepository
     /// <returns></returns>
     public ReturnObject AddAsycn(BusinessViewModel pObjIndividualModel, int userId)
     {
-        var responseMsg = new ReturnObject();
         try
         {
             // validate User ID
@@ -87,8 +86,6 @@ public class BusinessRepository : IBusinessRepository
             // caller receives only the generic failure message.
             AllFunction.SendErrorToText(ex);
 
-            responseMsg.status = false;
-            responseMsg.message = ex.Message;
             return new ReturnObject
             {
                 message = "an error occur saving Business",
