@@ -18,10 +18,10 @@ public class BusinessRepository : IBusinessRepository
     /// <summary>
     ///     Add new Respective Business Owner
     /// </summary>
-    /// <param name="pObjIndividualModel"></param>
+    /// <param name="businessModel"></param>
     /// <param name="userId"></param>
     /// <returns></returns>
-    public ReturnObject AddAsycn(BusinessViewModel pObjIndividualModel, int userId)
+    public ReturnObject AddAsycn(BusinessViewModel businessModel, int userId)
     {
         try
         {
@@ -39,30 +39,30 @@ public class BusinessRepository : IBusinessRepository
             // The new row is always Active and stamped with the caller as creator and the current
             // UTC time. Every other field is copied from the request as given, with no checks
             // here.
-            var bks = new Business
+            var business = new Business
             {
-                TaxOfficeId = pObjIndividualModel.TaxOfficeId,
-                BusinessTypeId = pObjIndividualModel.BusinessTypeID,
-                BusinessRin = pObjIndividualModel.BusinessRIN,
-                BusinessName = pObjIndividualModel.BusinessName,
-                Lgaid = pObjIndividualModel.LGAID,
-                AssetTypeId = pObjIndividualModel.AssetTypeID, //Business/BRS
-                BusinessSectorId = pObjIndividualModel.BusinessSectorID,
-                BusinessSubSectorId = pObjIndividualModel.BusinessSubSectorID,
-                BusinessStructureId = pObjIndividualModel.BusinessStructureID,
-                BusinessOperationId = pObjIndividualModel.BusinessOperationID, //Small/Medium/Large
-                SizeId = pObjIndividualModel.SizeID,
-                ContactName = pObjIndividualModel.ContactName,
-                BusinessNumber = pObjIndividualModel.BusinessNumber,
-                BusinessAddress = pObjIndividualModel.BusinessAddress,
-                ZoneId = pObjIndividualModel.ZoneId,
-                BusinessCategoryId = pObjIndividualModel.BusinessCategoryID,
+                TaxOfficeId = businessModel.TaxOfficeId,
+                BusinessTypeId = businessModel.BusinessTypeID,
+                BusinessRin = businessModel.BusinessRIN,
+                BusinessName = businessModel.BusinessName,
+                Lgaid = businessModel.LGAID,
+                AssetTypeId = businessModel.AssetTypeID, //Business/BRS
+                BusinessSectorId = businessModel.BusinessSectorID,
+                BusinessSubSectorId = businessModel.BusinessSubSectorID,
+                BusinessStructureId = businessModel.BusinessStructureID,
+                BusinessOperationId = businessModel.BusinessOperationID, //Small/Medium/Large
+                SizeId = businessModel.SizeID,
+                ContactName = businessModel.ContactName,
+                BusinessNumber = businessModel.BusinessNumber,
+                BusinessAddress = businessModel.BusinessAddress,
+                ZoneId = businessModel.ZoneId,
+                BusinessCategoryId = businessModel.BusinessCategoryID,
                 Active = true,
                 CreatedBy = userId,
                 CreatedDate = DateTime.UtcNow
             };
 
-            _db.Businesses.Add(bks);
+            _db.Businesses.Add(business);
             // This runs synchronously and returns the number of rows written. A count of zero is
             // reported as a failure.
             var result = _db.SaveChanges();

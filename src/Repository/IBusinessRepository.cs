@@ -4,5 +4,5 @@ namespace RspApi.Repository;
 
 public interface IBusinessRepository
 {
-    ReturnObject AddAsycn(BusinessViewModel pObjIndividualModel, int userId);
+    ReturnObject AddAsycn(BusinessViewModel businessModel, int userId);
 }
